@@ -14,10 +14,8 @@ public class MonsterAI : MonoBehaviour {
 	private float direction = 1;
 	
 	void Update () {
-		DetectDistance();
-		// Player is looked up after DetectDistance, so the first frame needs Player assigned in
-		// the Inspector or it throws.
 		Player = GameObject.Find("First Person Controller").transform;
+		DetectDistance();
 	}
 	
 	void DetectDistance(){
