@@ -6,6 +6,7 @@ void Update(){
 	
     // Any key on the title scene starts play; the manager survives loads via DontDestroyOnLoad.
     if(Application.loadedLevel == 0 && Input.anyKey){
+		debt.debtTotal = 1495;
         Application.LoadLevel(1);
 	}
 			

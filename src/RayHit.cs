@@ -8,7 +8,7 @@ public class RayHit : MonoBehaviour {
 	RaycastHit hit;
 	
 	
-		// The ray has no length limit and nothing hit leaves the crosshair color unchanged.
+		// The ray has no length limit; nothing hit turns the crosshair white.
 		if (Physics.Raycast (transform.position, transform.forward, out hit)) {
 			
 
@@ -29,6 +29,6 @@ public class RayHit : MonoBehaviour {
 				Crosshair.guiTexture.color = Color.white;
 				}
 		
-		}
+		} else Crosshair.guiTexture.color = Color.white;
 	}
 }

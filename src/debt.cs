@@ -4,7 +4,7 @@ using System.Collections;
 public class debt : MonoBehaviour {
 	
 	/// <summary>
-	/// Static, so the value persists across scene loads and is not reset when play restarts.
+	/// Static, so the value persists across scene loads.
 	/// </summary>
 	public static float debtTotal = 1495;
 	public GUIText guiDebt;

@@ -123,7 +123,8 @@ public class MonoBehaviour : Component {
 public class Collider : Component { public float radius = .5f; }
 public class Rigidbody : Component {
 	public Vector3 velocity;
-	public void AddRelativeForce(Vector3 force) => velocity += transform.rotation * force * .02f;
+	public void AddForce(Vector3 force) => velocity += force * .02f;
+	public void AddRelativeForce(Vector3 force) => AddForce(transform.rotation * force);
 }
 public class GUITexture : Component { public Color color; }
 public class GUIText : Component { public string text; }

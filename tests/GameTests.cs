@@ -26,6 +26,9 @@ public class GameTests {
 		Engine.pressed.Add("Jump");
 		Play(.02f);
 		Assert.Equal(0, Application.loadedLevel);
+		Engine.pressed.Add("Jump");
+		Play(.04f);
+		Assert.Equal(1, Application.loadedLevel);
 		Engine.pressed.Add("Esc");
 		Play(.02f);
 		Assert.True(Engine.quit);
