@@ -12,23 +12,20 @@ public class RayHit : MonoBehaviour {
 		if (Physics.Raycast (transform.position, transform.forward, out hit)) {
 			
 
-			// rot is computed but not used.
-			Quaternion rot = Quaternion.FromToRotation(Vector3.up, hit.normal);
-			
 			// Red marks an enemy, green a mailbox, white anything else.
 			if (hit.transform.tag == "Enemy") {
-				Crosshair.guiTexture.color = Color.red;
+				Crosshair.color = Color.red;
 	
 				}
 		
 			else if (hit.transform.tag == "Mailbox") {
-				Crosshair.guiTexture.color = Color.green;
+				Crosshair.color = Color.green;
 				}
 			
 			else {
-				Crosshair.guiTexture.color = Color.white;
+				Crosshair.color = Color.white;
 				}
 		
-		} else Crosshair.guiTexture.color = Color.white;
+		} else Crosshair.color = Color.white;
 	}
 }

@@ -22,12 +22,6 @@ public record struct Vector3(float x, float y, float z) {
 
 public record struct Quaternion(Vector3 v, float w) {
 	public static Quaternion identity => new(default, 1);
-	public static Quaternion FromToRotation(Vector3 from, Vector3 to) {
-		var c = Vector3.Cross(from, to);
-		var w = from.magnitude * to.magnitude + Vector3.Dot(from, to);
-		var l = MathF.Sqrt(w * w + Vector3.Dot(c, c));
-		return new(c * (1 / l), w / l);
-	}
 	public static Vector3 operator *(Quaternion q, Vector3 v) {
 		var t = Vector3.Cross(q.v, v) * 2;
 		return v + t * q.w + Vector3.Cross(q.v, t);
@@ -83,7 +77,6 @@ public class Component : Object {
 	public string tag => gameObject.tag;
 	public Collider collider => gameObject.GetComponent<Collider>();
 	public Rigidbody rigidbody => gameObject.GetComponent<Rigidbody>();
-	public GUITexture guiTexture => gameObject.GetComponent<GUITexture>();
 }
 
 public class Transform : Component {
@@ -130,7 +123,7 @@ public class GUITexture : Component { public Color color; }
 public class GUIText : Component { public string text; }
 public class Texture2D : Object { }
 public class Camera : Component { public static Camera main => Engine.All<Camera>().FirstOrDefault(); }
-public class RaycastHit { public Transform transform; public Vector3 normal; }
+public class RaycastHit { public Transform transform; }
 
 public static class Physics {
 	internal static HashSet<(Collider, Collider)> ignored = new();
@@ -143,7 +136,7 @@ public static class Physics {
 			float along = Vector3.Dot(to, direction), t = along - MathF.Sqrt(c.radius * c.radius - Vector3.Dot(to, to) + along * along);
 			if (c.gameObject.layer == 2 || !(t > 0 && t < best)) continue;
 			best = t;
-			hitInfo = new RaycastHit { transform = c.transform, normal = (origin + direction * t - c.transform.position) * (1 / c.radius) };
+			hitInfo = new RaycastHit { transform = c.transform };
 		}
 		return hitInfo != null;
 	}
