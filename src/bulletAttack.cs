@@ -11,7 +11,7 @@ public int damage = 1;
 void OnTriggerStay (Collider theObject) {
 
 	if (theObject.gameObject.tag == "Enemy") {
-			(theObject.gameObject.GetComponent(typeof(EnemyBehaviour)) as EnemyBehaviour).TakeDamage(damage);
+			theObject.gameObject.GetComponent<EnemyBehaviour>().TakeDamage(damage);
 			Destroy (gameObject);
         }
 	

@@ -11,13 +11,13 @@ public class playerShoot : MonoBehaviour {
 	void Update () {
 		// Fires automatically with no input check whenever the reload flag allows.
 		if (canShoot){
-			Rigidbody BulletPrefab;
+			Rigidbody firedBullet;
 			//Fires Bullet...
-			BulletPrefab = Instantiate(bullet, spawn.transform.position, transform.rotation) as Rigidbody;
+			firedBullet = Instantiate(bullet, spawn.transform.position, transform.rotation) as Rigidbody;
 			//Shooting Logic
-			BulletPrefab.velocity = transform.TransformDirection(Vector3.forward * force);
+			firedBullet.velocity = transform.TransformDirection(Vector3.forward * force);
 			//Ignore Collision Between this and what shot from it
-			Physics.IgnoreCollision(BulletPrefab.collider, collider);
+			Physics.IgnoreCollision(firedBullet.collider, collider);
 			// Clearing the flag before the coroutine ensures one bullet per 0.15 seconds, about
 			// 6.7 per second.
 			canShoot = false;
